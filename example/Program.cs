@@ -1,5 +1,6 @@
-// Plays Unity's part: builds the level picker's scene and runs a frame for each line typed.
+// Plays Unity's part: builds the picker's scene and runs a frame for each line typed.
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -9,26 +10,19 @@ public static class Program {
 	public static LevelSelection1 picker;
 
 	public static void LoadScene() {
-		string[] missions = new string[30];
-		for (int i = 0; i < 30; i++) {
-			missions [i] = "Mission " + (i + 1);
-		}
+		string[] missions = Enumerable.Range (1, 30).Select (number => "Mission " + number).ToArray ();
 		picker = new LevelSelection1 { levelNumberText = new Text (), missionBrief = new Text (), missionDescription = new Text (), levelArrowLeft = new Button (), levelArrowRight = new Button (), proceedButton = new Button (), videoRewardButton = new Button (), loadingImage = new GameObject (), correspondingMissionHeading = missions, correspondingMissionDescription = missions };
 		picker.SendMessage ("Start");
 	}
 
 	public static void Frame(string line) {
 		Input.keyPressed = line;
-		if (line == "right" && picker.levelArrowRight.interactable) {
-			picker.OnLevelArrowRight ();
-		} else if (line == "left" && picker.levelArrowLeft.interactable) {
-			picker.OnLevelArrowLeft ();
-		} else if (line == "proceed" && picker.proceedButton.interactable) {
-			picker.OnProceed ();
-		} else if (line == "back") {
-			picker.OnBack ();
-		} else if (line == "video") {
-			picker.VideoReward ();
+		switch (line) {
+			case "right" when picker.levelArrowRight.interactable: picker.OnLevelArrowRight (); break;
+			case "left" when picker.levelArrowLeft.interactable: picker.OnLevelArrowLeft (); break;
+			case "proceed" when picker.proceedButton.interactable: picker.OnProceed (); break;
+			case "back": picker.OnBack (); break;
+			case "video": picker.VideoReward (); break;
 		}
 		picker.SendMessage ("Update");
 	}

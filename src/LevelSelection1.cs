@@ -105,7 +105,11 @@ public class LevelSelection1 : MonoBehaviour {
 	}
 
 	public void VideoReward() {
-		
+		Advertisement.Show ("rewardedVideo", new ShowOptions { resultCallback = result => {
+			if (result == ShowResult.Finished) {
+				AdReward ();
+			}
+		} });
 	}
 
 	public void AdReward() {

@@ -17,10 +17,9 @@ public class LevelSelection1Tests {
 	}
 
 	[Fact]
-	public void OpensOnTheLevelAfterTheLastDoneNeverPast30() {
-		LevelSelection1 picker = Open (4);
-		Assert.Equal ("5 / 30", picker.levelNumberText.text);
-		Assert.Equal ("Mission 5", picker.missionBrief.text);
+	public void OpensAfterTheLastLevelDoneUpTo30() {
+		Assert.Equal ("Mission 5", Open (4).missionBrief.text);
+		Assert.Equal ("5 / 30", Program.picker.levelNumberText.text);
 		Assert.Equal ("30 / 30", Open (30).levelNumberText.text);
 	}
 
@@ -30,17 +29,21 @@ public class LevelSelection1Tests {
 	}
 
 	[Fact]
-	public void ProceedSavesTheLevelAndLoadsItsScene() {
-		LevelSelection1 picker = Open (4, "proceed");
+	public void ProceedSavesAndLoadsTheLevel() {
+		Assert.True (Open (4, "proceed").loadingImage.activeSelf);
 		Assert.Equal (5, PlayerPrefs.GetInt ("currentLevel"));
 		Assert.Equal ("5", SceneManager.loadedScene);
-		Assert.True (picker.loadingImage.activeSelf);
 	}
 
 	[Fact]
 	public void BackLoadsTheMainMenu() {
 		Open (4, "back");
 		Assert.Equal ("MainMenu", SceneManager.loadedScene);
+	}
+
+	[Fact]
+	public void VideoUnlocksTheNextLevel() {
+		Assert.Equal ("2 / 30", Open (0, "video", "right").levelNumberText.text);
 	}
 
 	[Fact]
