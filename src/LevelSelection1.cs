@@ -99,7 +99,7 @@ public class LevelSelection1 : MonoBehaviour {
 
 	IEnumerator LoadAsynchronously(string sceneName) {
 		yield return new WaitForSeconds (0.2f);
-		AsyncOperation operation = SceneManager.LoadSceneAsync (sceneName);
+		SceneManager.LoadSceneAsync (sceneName);
 		loadingImage.SetActive (true);
 		yield return null;
 	}
